@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+namespace ObtaTo
+{
+    /// <summary>
+    /// Unit price amount, nested inside the line price.
+    /// </summary>
+    public class PricePriceAmount
+    {
+        [JsonProperty("Price.PriceAmount")]
+        public string PricePriceAmount1 { get; set; }
+    }
+}
