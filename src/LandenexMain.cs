@@ -21,9 +21,9 @@ namespace ObtaTo
  
         public async Task<string> GenerateLandenexResponse_AXAsync(string sRetailParamFilePath, string sHeaderFilePath, string sCompanyFilePath, string sCustomerFilePath, string sLineFilePath, string sDocumentLevelFilePath, string sLegalEntityFilePath)
         {
-            // On success the result stays empty; any failure in reading, parsing or deleting
-            // returns the exception message instead. Callers must treat a non-empty string as an
-            // error.
+            // On success the result is the invoice's QR text that the service returns ("Success
+            // Status Code False" when it refuses to return the invoice); any failure in reading,
+            // parsing, deleting or sending returns the exception message instead.
             string sResult = string.Empty;
             try
             {
@@ -95,6 +95,22 @@ namespace ObtaTo
                 System.IO.File.Delete(sLegalEntityFilePath);
                 //End 
 
+                //Submit the invoice and fetch back its QR
+                string sLANDENEXTOKENURL = Convert.ToString(dsRetailParam.Tables[0].Rows[0]["LANDENEXTOKENURL"]);
+                string sLANDENEXCLIENTID = Convert.ToString(dsRetailParam.Tables[0].Rows[0]["LANDENEXCLIENTID"]);
+                string sLANDENEXCLIENTSECRET = Convert.ToString(dsRetailParam.Tables[0].Rows[0]["LANDENEXCLIENTSECRET"]);
+                string sLANDENEXINVOICEURL = Convert.ToString(dsRetailParam.Tables[0].Rows[0]["LANDENEXINVOICEURL"]);
+
+                string sPostData = GenerateLandenexPostData(dsHeader, dsCompany, dsCustomer, dsLine, dsDocumentLeve, dsLegalEntity);
+                LANDENEXApiResponse tokenResponse = await GenerateLandenexTokenAsync(sLANDENEXTOKENURL, sLANDENEXCLIENTID, sLANDENEXCLIENTSECRET).ConfigureAwait(false);
+                LANDENEXToken token = JsonConvert.DeserializeObject<LANDENEXToken>(tokenResponse.results);
+                await GenerateLandenexInvoiceAsync(sLANDENEXINVOICEURL, token.access_token, sPostData).ConfigureAwait(false);
+
+                sResult = await GeneratePDFAsync(sLANDENEXINVOICEURL, token.access_token,
+                    Convert.ToString(dsHeader.Tables[0].Rows[0]["InvoiceTypeCode"]),
+                    Convert.ToString(dsHeader.Tables[0].Rows[0]["FinancialYear"]),
+                    Convert.ToString(dsHeader.Tables[0].Rows[0]["ReferenceNumber"])).ConfigureAwait(false);
+                //End 
             }
             catch (Exception e)
             {
@@ -151,6 +167,33 @@ namespace ObtaTo
                 landeNexApiResponse.results = await sr.ReadToEndAsync().ConfigureAwait(false);
                 // The raw body is returned unparsed, and the caller must extract the access token
                 // from it.
+                landeNexApiResponse.StatusCode = (int)response.StatusCode;
+            }
+
+            return landeNexApiResponse;
+        }
+
+
+        private async Task<LANDENEXApiResponse> GenerateLandenexInvoiceAsync(string sLANDENEXINVOICEURL, string sToken, string sPostData)
+        {
+            LANDENEXApiResponse landeNexApiResponse = new LANDENEXApiResponse();
+            HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(sLANDENEXINVOICEURL);
+            httpRequest.Method = "POST";
+            httpRequest.ContentType = "application/json";
+            httpRequest.Headers.Add("Authorization", "Bearer " + sToken);
+
+            byte[] byte1 = Encoding.UTF8.GetBytes(sPostData);
+            httpRequest.ContentLength = byte1.Length;
+
+            Stream newStream = await httpRequest.GetRequestStreamAsync().ConfigureAwait(false);
+            newStream.Write(byte1, 0, byte1.Length);
+
+            // As in the token request, an error status throws a WebException here.
+            HttpWebResponse response = await httpRequest.GetResponseAsync().ConfigureAwait(false) as HttpWebResponse;
+
+            using (StreamReader sr = new StreamReader(response.GetResponseStream()))
+            {
+                landeNexApiResponse.results = await sr.ReadToEndAsync().ConfigureAwait(false);
                 landeNexApiResponse.StatusCode = (int)response.StatusCode;
             }
 
