@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using ObtaTo.Stubs;
 using Xunit;
 
@@ -48,6 +49,14 @@ namespace ObtaTo.Tests
                 File.WriteAllText(paths[i], sText);
             }
             return paths;
+        }
+
+        /// <summary>
+        /// Hands the seven files to the library in the order the ERP passes them.
+        /// </summary>
+        public static Task<string> Submit(string[] p)
+        {
+            return new LandenexMain().GenerateLandenexResponse_AXAsync(p[0], p[1], p[2], p[3], p[4], p[5], p[6]);
         }
 
         public void Dispose()

@@ -17,17 +17,12 @@ namespace ObtaTo.Tests
             this.fixture = fixture;
         }
 
-        private static Task<string> Submit(string[] p)
-        {
-            return new LandenexMain().GenerateLandenexResponse_AXAsync(p[0], p[1], p[2], p[3], p[4], p[5], p[6]);
-        }
-
         [Fact]
         public async Task Submit_SampleInvoice_ReturnsQr_DeletesInputs_AndPostsModelKeys()
         {
             string[] paths = fixture.CopySample();
 
-            string result = await Submit(paths);
+            string result = await LandenexStubFixture.Submit(paths);
 
             byte[] tlv = Convert.FromBase64String(result);
             string[] values = new string[5];
@@ -56,7 +51,7 @@ namespace ObtaTo.Tests
         [InlineData("Header.xml", "<Headerpayee>.*</Headerpayee>", "<Headerpayee />", "Root element is missing")]
         public async Task Submit_RefusedOrBrokenInput_ReturnsTheErrorMessage(string sFile, string sFind, string sReplace, string sExpected)
         {
-            string result = await Submit(fixture.CopySample(sFile, sFind, sReplace));
+            string result = await LandenexStubFixture.Submit(fixture.CopySample(sFile, sFind, sReplace));
 
             Assert.Contains(sExpected, result);
         }
