@@ -124,6 +124,37 @@ namespace ObtaTo
 
         }
 
+        public async Task<string> GenerateLandenexPDF_AXAsync(string sRetailParamFilePath, string sinvoicetypecode, string sfinancialyear, string sref_nm, string sPdfGeneratePath)
+        {
+            // Returns what GeneratePDFV2Async returns, or the exception message on any failure.
+            string sResult = string.Empty;
+            try
+            {
+                //read Input Params file
+                DataSet dsRetailParam = new DataSet();
+                string xmlFile = System.IO.File.ReadAllText(sRetailParamFilePath);
+                var paramReader = new StringReader(xmlFile);
+                dsRetailParam.ReadXml(paramReader);
+                System.IO.File.Delete(sRetailParamFilePath);
+                //End 
+
+                LANDENEXApiResponse tokenResponse = await GenerateLandenexTokenAsync(
+                    Convert.ToString(dsRetailParam.Tables[0].Rows[0]["LANDENEXTOKENURL"]),
+                    Convert.ToString(dsRetailParam.Tables[0].Rows[0]["LANDENEXCLIENTID"]),
+                    Convert.ToString(dsRetailParam.Tables[0].Rows[0]["LANDENEXCLIENTSECRET"])).ConfigureAwait(false);
+                LANDENEXToken token = JsonConvert.DeserializeObject<LANDENEXToken>(tokenResponse.results);
+
+                sResult = await GeneratePDFV2Async(Convert.ToString(dsRetailParam.Tables[0].Rows[0]["LANDENEXPDFURL"]), token.access_token,
+                    sinvoicetypecode, sfinancialyear, sref_nm, sPdfGeneratePath).ConfigureAwait(false);
+            }
+            catch (Exception e)
+            {
+                sResult = e.Message;
+            }
+
+            return sResult;
+        }
+
 
         private async Task<LANDENEXApiResponse> GenerateLandenexTokenAsync(string sLANDENEXTOKENURL, string sLANDENEXCLIENTID, string sLANDENEXCLIENTSECRET)
         {
@@ -948,9 +979,9 @@ namespace ObtaTo
             public async Task<string> GeneratePDF_OLD(string sLANDENEXINVOICEURL, string sToken, string sinvoicetypecode, string sfinancialyear, string sref_nm, string sPdfGeneratePath)
         {
             string sResult = string.Empty;
-            // The request URL is fixed here, so the invoice URL, type code, year and reference
-            // parameters have no effect.
-            string apiUrl = "https://live.landenex.com/process/v1/einvoicear/reports/eInvoice-UAE-PDF?referencenumber=Test-VVS-INV-05-01&invoicetypecodeprimary=380&financialyear=2026";
+            // As in GeneratePDFAsync, the URL must already end in '?' or '&', and the values are
+            // not escaped.
+            string apiUrl = sLANDENEXINVOICEURL + "referencenumber=" + sref_nm + "&invoicetypecodeprimary=" + sinvoicetypecode + "&financialyear=" + sfinancialyear;
 
             string bearerToken = sToken;
             using (var httpClient = new HttpClient())

@@ -1,6 +1,8 @@
 // The ERP's part: copies the seven exported files to a fresh folder (the library deletes its
-// inputs), submits the invoice and prints what the library returns.
+// inputs), submits the invoice, prints the PDF of the same invoice and prints what the library
+// returns for each.
 using System;
+using System.Data;
 using System.IO;
 
 namespace ObtaTo.Examples
@@ -26,6 +28,19 @@ namespace ObtaTo.Examples
                 Path.Combine(sWorkPath, "DocumentLevel.xml"),
                 Path.Combine(sWorkPath, "LegalEntity.xml")).GetAwaiter().GetResult();
             Console.WriteLine("Submission: " + sResult);
+
+            // The submission deleted its inputs; the print reads (and deletes) the retail
+            // parameters again and names the invoice by the header's values.
+            DataSet dsHeader = new DataSet();
+            dsHeader.ReadXml(Path.Combine(sDataPath, "Header.xml"));
+            File.Copy(Path.Combine(sDataPath, "RetailParam.xml"), Path.Combine(sWorkPath, "RetailParam.xml"));
+            sResult = new LandenexMain().GenerateLandenexPDF_AXAsync(
+                Path.Combine(sWorkPath, "RetailParam.xml"),
+                Convert.ToString(dsHeader.Tables[0].Rows[0]["InvoiceTypeCode"]),
+                Convert.ToString(dsHeader.Tables[0].Rows[0]["FinancialYear"]),
+                Convert.ToString(dsHeader.Tables[0].Rows[0]["ReferenceNumber"]),
+                sWorkPath).GetAwaiter().GetResult();
+            Console.WriteLine("Print: " + sResult);
         }
     }
 }

@@ -1,7 +1,8 @@
 // Stand-in for the LANDENEX e-invoicing service, which cannot be reached from here. It does the
 // service's work for the calls the library makes: it issues OAuth tokens for the client it was
-// started with, stores posted invoices and computes their QR codes, and returns them. Every
-// value it answers with comes from what was posted.
+// started with, stores posted invoices and computes their QR codes, and returns them, as JSON
+// or as a one-page PDF that it writes itself. Every value it answers with comes from what was
+// posted.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -98,6 +99,10 @@ namespace ObtaTo.Stubs
             {
                 SendInvoice(request, response);
             }
+            else if (request.HttpMethod == "GET" && sPath.EndsWith("/pdf"))
+            {
+                SendPdf(request, response);
+            }
             else
             {
                 Reply(response, 404, new JObject { ["error"] = "no such resource: " + request.HttpMethod + " " + sPath });
@@ -160,16 +165,27 @@ namespace ObtaTo.Stubs
             Reply(response, 200, new JObject { ["status"] = "Accepted", ["ReferenceNumber"] = sReference });
         }
 
-        private void SendInvoice(HttpListenerRequest request, HttpListenerResponse response)
+        /// <summary>
+        /// The stored invoice that the query names, in either form of query the service takes.
+        /// </summary>
+        private JObject Lookup(HttpListenerRequest request, out string sQr)
         {
-            string sKey = Key(request.QueryString["financialyear"], request.QueryString["ref_nm"], request.QueryString["invoicetypecode"]);
+            string sKey = Key(request.QueryString["financialyear"],
+                request.QueryString["ref_nm"] ?? request.QueryString["referencenumber"],
+                request.QueryString["invoicetypecode"] ?? request.QueryString["invoicetypecodeprimary"]);
             JObject invoice;
-            string sQr;
             lock (invoices)
             {
                 invoices.TryGetValue(sKey, out invoice);
                 qrCodes.TryGetValue(sKey, out sQr);
             }
+            return invoice;
+        }
+
+        private void SendInvoice(HttpListenerRequest request, HttpListenerResponse response)
+        {
+            string sQr;
+            JObject invoice = Lookup(request, out sQr);
             if (invoice == null)
             {
                 Reply(response, 404, new JObject { ["error"] = "invoice not found" });
@@ -186,6 +202,56 @@ namespace ObtaTo.Stubs
                     }
                 }
             });
+        }
+
+        private void SendPdf(HttpListenerRequest request, HttpListenerResponse response)
+        {
+            string sQr;
+            JObject invoice = Lookup(request, out sQr);
+            if (invoice == null)
+            {
+                Reply(response, 404, new JObject { ["error"] = "invoice not found" });
+                return;
+            }
+            byte[] bytes = Pdf(
+                "Invoice: " + Text(invoice["InvoiceID"]),
+                "Reference: " + Text(invoice["ReferenceNumber"]),
+                "Seller: " + Text(invoice["AccountingSupplierParty"]["AccountingSupplierParty.PartyLegalEntity"]["AccountingSupplierParty.RegistrationName"]),
+                "Buyer: " + Text(invoice["AccountingCustomerParty"]["PartyTaxScheme"]["PartyLegalEntity"]["RegistrationName"]),
+                "Lines: " + ((JArray)invoice["InvoiceLine"]).Count,
+                "Payable amount: " + Text(invoice["LegalMonetaryTotal"]["LegalMonetaryTotal.PayableAmount.InvoiceLineAmount"]) + " " + Text(invoice["DocumentCurrencyCode"]));
+            Send(response, 200, "application/pdf", bytes);
+        }
+
+        /// <summary>
+        /// A one-page PDF with one line of Helvetica text for each of the given lines.
+        /// </summary>
+        private static byte[] Pdf(params string[] lines)
+        {
+            StringBuilder text = new StringBuilder("BT /F1 14 Tf 72 770 Td 22 TL");
+            foreach (string sLine in lines)
+            {
+                text.Append(" (").Append(sLine.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") Tj T*");
+            }
+            text.Append(" ET");
+            string[] objects =
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+                "<< /Length " + text.Length + " >>\nstream\n" + text + "\nendstream"
+            };
+            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            StringBuilder xref = new StringBuilder("xref\n0 " + (objects.Length + 1) + "\n0000000000 65535 f \n");
+            for (int i = 0; i < objects.Length; i++)
+            {
+                xref.Append(pdf.Length.ToString("D10")).Append(" 00000 n \n");
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int iXref = pdf.Length;
+            pdf.Append(xref).Append("trailer\n<< /Size " + (objects.Length + 1) + " /Root 1 0 R >>\nstartxref\n" + iXref + "\n%%EOF\n");
+            return Encoding.ASCII.GetBytes(pdf.ToString());
         }
 
         /// <summary>
@@ -229,9 +295,13 @@ namespace ObtaTo.Stubs
 
         private static void Reply(HttpListenerResponse response, int iStatus, JObject body)
         {
-            byte[] bytes = Encoding.UTF8.GetBytes(body.ToString(Formatting.None));
+            Send(response, iStatus, "application/json", Encoding.UTF8.GetBytes(body.ToString(Formatting.None)));
+        }
+
+        private static void Send(HttpListenerResponse response, int iStatus, string sContentType, byte[] bytes)
+        {
             response.StatusCode = iStatus;
-            response.ContentType = "application/json";
+            response.ContentType = sContentType;
             response.ContentLength64 = bytes.Length;
             response.OutputStream.Write(bytes, 0, bytes.Length);
             response.Close();
