@@ -567,7 +567,7 @@ namespace ObtaTo
                         RegistrationName = Convert.ToString(dsCustPartTaxschemePartyLegalEntity.Tables[0].Rows[0]["RegistrationName"]),
                         CompanyID = new Companyid
                         {
-                            schemeID = Convert.ToString(dsCustPartTaxschemePartyLegalEntity.Tables[0].Rows[0]["RegistrationName"]),
+                            schemeID = Convert.ToString(dsCustPartTaxschemePartyLegalEntity.Tables[0].Rows[0]["schemeID"]),
                             RegistrationIdentifier = Convert.ToString(dsCustPartTaxschemePartyLegalEntity.Tables[0].Rows[0]["RegistrationIdentifier"]),
                         }
                     },

@@ -43,6 +43,7 @@ namespace ObtaTo.Tests
             Assert.Equal("2026-12-01", (string)posted["InvoicePeriod.StartDate"]);
             Assert.Equal("CT-2026-015", (string)posted["ContractDocumentReference"][0]["ContractDocumentReference.Number"]);
             Assert.Equal("1002345678", (string)posted["AccountingSupplierParty"]["AccountingSupplierParty.EndpointID"]["AccountingSupplierParty.SellerElectronicAddress"]);
+            Assert.Equal("TL", (string)posted["AccountingCustomerParty"]["PartyTaxScheme"]["PartyLegalEntity"]["CompanyID"]["schemeID"]);
         }
 
         [Theory]
