@@ -293,9 +293,9 @@ namespace ObtaTo
                 var response = await httpClient.GetAsync(apiUrl).ConfigureAwait(false);
                 if (response.IsSuccessStatusCode)
                 {
-                    // This is a fixed path, so the folder must already exist. Each download
-                    // overwrites the previous file.
-                    string FilePath = @"C:\temp\PrintPdf\filename.pdf";
+                    // The folder of the given path must already exist; a file already there is
+                    // overwritten.
+                    string FilePath = sPdfGeneratePath;
                     // If the response has no Content-Type header, this throws. A successful
                     // response that is not a PDF writes nothing and still returns an empty string.
                     if (response.Content.Headers.ContentType.MediaType == "application/pdf")
@@ -997,7 +997,7 @@ namespace ObtaTo
                     var response = httpClient.GetAsync(apiUrl).Result;
                     if (response.IsSuccessStatusCode)
                     {
-                        string FilePath = @"C:\temp\PrintPdf\filename.pdf";
+                        string FilePath = sPdfGeneratePath;
                         // A success response that is not a PDF is skipped silently, and the method
                         // returns an empty string.
                         if (response.Content.Headers.ContentType.MediaType == "application/pdf")

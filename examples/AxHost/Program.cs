@@ -39,8 +39,8 @@ namespace ObtaTo.Examples
                 Convert.ToString(dsHeader.Tables[0].Rows[0]["InvoiceTypeCode"]),
                 Convert.ToString(dsHeader.Tables[0].Rows[0]["FinancialYear"]),
                 Convert.ToString(dsHeader.Tables[0].Rows[0]["ReferenceNumber"]),
-                sWorkPath).GetAwaiter().GetResult();
-            Console.WriteLine("Print: " + sResult);
+                Path.Combine(sWorkPath, "invoice.pdf")).GetAwaiter().GetResult();
+            Console.WriteLine("Print: " + sResult + " (PDF: " + Path.Combine(sWorkPath, "invoice.pdf") + ")");
         }
     }
 }

@@ -12,9 +12,7 @@ namespace ObtaTo.Tests
     [Collection("LANDENEX")]
     public class PrintTests
     {
-        // Without MONO_IOMAP, Mono writes this fixed Windows path as a file of that name in the
-        // working folder.
-        private const string PdfPath = @"C:\temp\PrintPdf\filename.pdf";
+        private static readonly string PdfPath = Path.Combine(Path.GetTempPath(), "ObtaTo-print-test.pdf");
 
         private readonly LandenexStubFixture fixture;
 
@@ -37,12 +35,12 @@ namespace ObtaTo.Tests
             File.Delete(PdfPath);
             var main = new LandenexMain();
 
-            await main.GenerateLandenexPDF_AXAsync(fixture.CopySample()[0], "380", "2026", "SINV-2026-000123", Path.GetTempPath());
+            await main.GenerateLandenexPDF_AXAsync(fixture.CopySample()[0], "380", "2026", "SINV-2026-000123", PdfPath);
             string sPdf = TakePdf();
             Assert.StartsWith("%PDF", sPdf);
             Assert.Contains("SINV-2026-000123", sPdf);
 
-            string result = await main.GenerateLandenexPDF_AXAsync(fixture.CopySample()[0], "380", "2026", "NO-SUCH-REF", Path.GetTempPath());
+            string result = await main.GenerateLandenexPDF_AXAsync(fixture.CopySample()[0], "380", "2026", "NO-SUCH-REF", PdfPath);
             Assert.Equal("Success Status Code False", result);
         }
 
@@ -64,10 +62,10 @@ namespace ObtaTo.Tests
             string sUrl = fixture.Prefix + "pdf?";
 
             // On Mono, opening the written PDF with Process.Start throws; the file is written first.
-            await Record.ExceptionAsync(() => main.GeneratePDF_OLD(sUrl, sToken, "380", "2026", "SINV-2026-000123", Path.GetTempPath()));
+            await Record.ExceptionAsync(() => main.GeneratePDF_OLD(sUrl, sToken, "380", "2026", "SINV-2026-000123", PdfPath));
             Assert.Contains("SINV-2026-000123", TakePdf());
 
-            Exception e = await Record.ExceptionAsync(() => main.GeneratePDF_OLD(sUrl, sToken, "380", "2026", "NO-SUCH-REF", Path.GetTempPath()));
+            Exception e = await Record.ExceptionAsync(() => main.GeneratePDF_OLD(sUrl, sToken, "380", "2026", "NO-SUCH-REF", PdfPath));
             Assert.Equal("An error occurred: HTTP Request failed with status code: NotFound", e.Message);
         }
     }
