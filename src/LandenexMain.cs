@@ -185,8 +185,10 @@ namespace ObtaTo
             // body gives 60 bytes.
             httpRequest.ContentLength = byte1.Length;
 
-            Stream newStream = await httpRequest.GetRequestStreamAsync().ConfigureAwait(false);
-            newStream.Write(byte1, 0, byte1.Length);
+            using (Stream newStream = await httpRequest.GetRequestStreamAsync().ConfigureAwait(false))
+            {
+                newStream.Write(byte1, 0, byte1.Length);
+            }
 
             // HttpWebRequest throws a WebException for error statuses, so execution only gets past
             // this line with a success status.
@@ -216,8 +218,10 @@ namespace ObtaTo
             byte[] byte1 = Encoding.UTF8.GetBytes(sPostData);
             httpRequest.ContentLength = byte1.Length;
 
-            Stream newStream = await httpRequest.GetRequestStreamAsync().ConfigureAwait(false);
-            newStream.Write(byte1, 0, byte1.Length);
+            using (Stream newStream = await httpRequest.GetRequestStreamAsync().ConfigureAwait(false))
+            {
+                newStream.Write(byte1, 0, byte1.Length);
+            }
 
             // As in the token request, an error status throws a WebException here.
             HttpWebResponse response = await httpRequest.GetResponseAsync().ConfigureAwait(false) as HttpWebResponse;
