@@ -34,13 +34,14 @@ namespace ObtaTo.Examples
             DataSet dsHeader = new DataSet();
             dsHeader.ReadXml(Path.Combine(sDataPath, "Header.xml"));
             File.Copy(Path.Combine(sDataPath, "RetailParam.xml"), Path.Combine(sWorkPath, "RetailParam.xml"));
+            string sPdfPath = Path.Combine(sWorkPath, "invoice.pdf");
             sResult = new LandenexMain().GenerateLandenexPDF_AXAsync(
                 Path.Combine(sWorkPath, "RetailParam.xml"),
                 Convert.ToString(dsHeader.Tables[0].Rows[0]["InvoiceTypeCode"]),
                 Convert.ToString(dsHeader.Tables[0].Rows[0]["FinancialYear"]),
                 Convert.ToString(dsHeader.Tables[0].Rows[0]["ReferenceNumber"]),
-                Path.Combine(sWorkPath, "invoice.pdf")).GetAwaiter().GetResult();
-            Console.WriteLine("Print: " + sResult + " (PDF: " + Path.Combine(sWorkPath, "invoice.pdf") + ")");
+                sPdfPath).GetAwaiter().GetResult();
+            Console.WriteLine("Print: " + sResult + " (PDF: " + sPdfPath + ")");
         }
     }
 }
