@@ -41,7 +41,6 @@ namespace ObtaTo
 
                 //Read Header File
                 DataSet dsHeader = new DataSet();
-                xmlFile = string.Empty;
                 xmlFile = System.IO.File.ReadAllText(sHeaderFilePath);
                 var paramHeader = new StringReader(xmlFile);
                 dsHeader.ReadXml(paramHeader);
@@ -51,7 +50,6 @@ namespace ObtaTo
 
                 //Read Company File
                 DataSet dsCompany = new DataSet();
-                xmlFile = string.Empty;
                 xmlFile = System.IO.File.ReadAllText(sCompanyFilePath);
                 var paramCompany = new StringReader(xmlFile);
                 dsCompany.ReadXml(paramCompany);
@@ -60,7 +58,6 @@ namespace ObtaTo
 
                 //Read Customer File
                 DataSet dsCustomer = new DataSet();
-                xmlFile = string.Empty;
                 xmlFile = System.IO.File.ReadAllText(sCustomerFilePath);
                 var paramCustomer = new StringReader(xmlFile);
                 dsCustomer.ReadXml(paramCustomer);
@@ -69,7 +66,6 @@ namespace ObtaTo
 
                 //Read Line File
                 DataSet dsLine = new DataSet();
-                xmlFile = string.Empty;
                 xmlFile = System.IO.File.ReadAllText(sLineFilePath);
                 var paramLine = new StringReader(xmlFile);
                 dsLine.ReadXml(paramLine);
@@ -78,7 +74,6 @@ namespace ObtaTo
 
                 //Read DocumentLevel File
                 DataSet dsDocumentLeve = new DataSet();
-                xmlFile = string.Empty;
                 xmlFile = System.IO.File.ReadAllText(sDocumentLevelFilePath);
                 var paramDocument = new StringReader(xmlFile);
                 dsDocumentLeve.ReadXml(paramDocument);
@@ -88,7 +83,6 @@ namespace ObtaTo
 
                 //Read LegalEntity File                
                 DataSet dsLegalEntity = new DataSet();
-                xmlFile = string.Empty;
                 xmlFile = System.IO.File.ReadAllText(sLegalEntityFilePath);
                 var paramLegalEntity = new StringReader(xmlFile);
                 dsLegalEntity.ReadXml(paramLegalEntity);
@@ -158,23 +152,18 @@ namespace ObtaTo
 
         private async Task<LANDENEXApiResponse> GenerateLandenexTokenAsync(string sLANDENEXTOKENURL, string sLANDENEXCLIENTID, string sLANDENEXCLIENTSECRET)
         {
-            LANDENEXToken token = new LANDENEXToken();
             LANDENEXApiResponse landeNexApiResponse = new LANDENEXApiResponse();
-            string LANDENEXTokenUrl = sLANDENEXTOKENURL;
-            string LANDENEXClientID = sLANDENEXCLIENTID;
-            string LANDENEXClientSecret = sLANDENEXCLIENTSECRET;
 
 
             // This setting is process-wide and forces TLS 1.2 for every later connection the
             // process makes.
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-            HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(LANDENEXTokenUrl);
+            HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(sLANDENEXTOKENURL);
             httpRequest.Method = "POST";
 
             // The client id and secret are inserted without form encoding, so they must not
             // contain '&', '=', '+' or '%'.
-            string postData = $"grant_type=client_credentials&client_id={LANDENEXClientID}&client_secret={LANDENEXClientSecret}";
+            string postData = $"grant_type=client_credentials&client_id={sLANDENEXCLIENTID}&client_secret={sLANDENEXCLIENTSECRET}";
             // ASCII encoding turns any non-ASCII character into '?', so credentials must be plain
             // ASCII.
             ASCIIEncoding encoding = new ASCIIEncoding();
@@ -245,13 +234,12 @@ namespace ObtaTo
             // '#' changes the query.
             string apiUrl = sLANDENEXINVOICEURL + "financialyear=" + sfinancialyear + "&ref_nm=" + sref_nm + "&invoicetypecode=" + sinvoicetypecode;
 
-            string bearerToken = sToken;
             using (var httpClient = new HttpClient())
             {
                 // The request below passes the same absolute URL, so this base address does not
                 // change the target.
                 httpClient.BaseAddress = new Uri(apiUrl);
-                httpClient.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", bearerToken);
+                httpClient.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", sToken);
                 var response = await httpClient.GetAsync(apiUrl).ConfigureAwait(false);
                 if (response.IsSuccessStatusCode)
                 {
@@ -289,28 +277,24 @@ namespace ObtaTo
             // end in '?' or '&', and the values are not escaped.
             string apiUrl = sLANDENEXINVOICEURL + "invoicetypecode=" + sinvoicetypecode + "&financialyear=" + sfinancialyear + "&ref_nm=" + sref_nm;
 
-            string bearerToken = sToken;
             using (var httpClient = new HttpClient())
             {
                 httpClient.BaseAddress = new Uri(apiUrl);
-                httpClient.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", bearerToken);
+                httpClient.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", sToken);
                 var response = await httpClient.GetAsync(apiUrl).ConfigureAwait(false);
                 if (response.IsSuccessStatusCode)
                 {
                     // The folder of the given path must already exist; a file already there is
                     // overwritten.
-                    string FilePath = sPdfGeneratePath;
                     // If the response has no Content-Type header, this throws. A successful
                     // response that is not a PDF writes nothing and still returns an empty string.
                     if (response.Content.Headers.ContentType.MediaType == "application/pdf")
                     {
-                        string strRes= await response.Content.ReadAsStringAsync().ConfigureAwait(false);
                         byte[] pdfBytes = await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
-                        File.WriteAllBytes(FilePath, pdfBytes);
+                        File.WriteAllBytes(sPdfGeneratePath, pdfBytes);
                         // The PDF opens in whatever application Windows associates with .pdf.
-                        Process.Start(FilePath);
+                        Process.Start(sPdfGeneratePath);
                     }
-                    sResult = "";
 
                 }
                 else
@@ -747,8 +731,7 @@ namespace ObtaTo
             // is empty and is still serialized.
             for (int index = 0; index <= dsDocumentLevel.Tables[0].Rows.Count - 1; index++)
             {
-                Allowancecharge allowanceCharge ;
-                allowanceCharge = new Allowancecharge
+                Allowancecharge allowanceCharge = new Allowancecharge
                 {
                     AllowanceChargeAllowanceID = Convert.ToString(dsDocumentLevel.Tables[0].Rows[index]["AllowanceCharge.AllowanceID"]),
                     ChargeIndicator = Convert.ToString(dsDocumentLevel.Tables[0].Rows[index]["ChargeIndicator"]),
@@ -903,7 +886,6 @@ namespace ObtaTo
                  lineAllowanceChargeDetail.InvoiceLineLineAllowanceChargeLineAllowanceChargeLineAllowanceID =   Convert.ToString(dsInvLineItemAlwChg.Tables[0].Rows[0]["InvoiceLine.LineAllowanceCharge.LineAllowanceCharge.LineAllowanceID"]);
                  lineAllowanceChargeDetail.LineAllowanceChargeChargeIndicator =   Convert.ToString(dsInvLineItemAlwChg.Tables[0].Rows[0]["LineAllowanceCharge.ChargeIndicator"]);
                  lineAllowanceChargeDetail.LineAllowanceChargeAllowanceChargeReasonCode =   Convert.ToString(dsInvLineItemAlwChg.Tables[0].Rows[0]["LineAllowanceCharge.AllowanceChargeReasonCode"]);
-                 lineAllowanceChargeDetail.LineAllowanceChargeMultiplierFactorNumeric =    Convert.ToString(dsInvLineItemAlwChg.Tables[0].Rows[0]["LineAllowanceCharge.MultiplierFactorNumeric"]);
                  lineAllowanceChargeDetail.LineAllowanceChargeMultiplierFactorNumeric =   Convert.ToString(dsInvLineItemAlwChg.Tables[0].Rows[0]["LineAllowanceCharge.MultiplierFactorNumeric"]);
                  lineAllowanceChargeDetail.LineAllowanceChargeAmount = new LineallowancechargeAmount
                  { 
@@ -952,9 +934,7 @@ namespace ObtaTo
 
             // Newtonsoft default settings are used, so null properties are written as JSON null
             // and property names follow the model classes.
-            string strPostdata = Newtonsoft.Json.JsonConvert.SerializeObject(root);
-
-            return (strPostdata);
+            return Newtonsoft.Json.JsonConvert.SerializeObject(root);
         }
 
         /// <summary>
@@ -969,7 +949,7 @@ namespace ObtaTo
             // With no resolver, external DTDs and entities are not fetched while loading.
             xmlDocument.XmlResolver = null;
             // An empty string throws XmlException, because LoadXml needs a root element.
-            xmlDocument.LoadXml(Convert.ToString(sCoulmnname));
+            xmlDocument.LoadXml(sCoulmnname);
 
             //Create an XmlNodeReader.
             XmlNodeReader xmlNodeReader = new XmlNodeReader(xmlDocument);
@@ -987,11 +967,10 @@ namespace ObtaTo
             // not escaped.
             string apiUrl = sLANDENEXINVOICEURL + "referencenumber=" + sref_nm + "&invoicetypecodeprimary=" + sinvoicetypecode + "&financialyear=" + sfinancialyear;
 
-            string bearerToken = sToken;
             using (var httpClient = new HttpClient())
             {
                 httpClient.BaseAddress = new Uri(apiUrl);
-                httpClient.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", bearerToken);
+                httpClient.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", sToken);
 
 
                 try
@@ -1001,14 +980,13 @@ namespace ObtaTo
                     var response = httpClient.GetAsync(apiUrl).Result;
                     if (response.IsSuccessStatusCode)
                     {
-                        string FilePath = sPdfGeneratePath;
                         // A success response that is not a PDF is skipped silently, and the method
                         // returns an empty string.
                         if (response.Content.Headers.ContentType.MediaType == "application/pdf")
                         {
                             var pdfBytes = response.Content.ReadAsByteArrayAsync();
-                            File.WriteAllBytes(FilePath, pdfBytes.Result);
-                            Process.Start(FilePath);
+                            File.WriteAllBytes(sPdfGeneratePath, pdfBytes.Result);
+                            Process.Start(sPdfGeneratePath);
                         }
                     }
                     else
