@@ -73,19 +73,19 @@ namespace ObtaTo
                 //End
 
                 //Read DocumentLevel File
-                DataSet dsDocumentLeve = new DataSet();
+                DataSet dsDocumentLevel = new DataSet();
                 xmlFile = System.IO.File.ReadAllText(sDocumentLevelFilePath);
                 var paramDocument = new StringReader(xmlFile);
-                dsDocumentLeve.ReadXml(paramDocument);
+                dsDocumentLevel.ReadXml(paramDocument);
                 System.IO.File.Delete(sDocumentLevelFilePath);
                 //End
 
 
                 //Read LegalEntity File                
-                DataSet dsLegalEntity = new DataSet();
+                DataSet dsLegalMonetaryTotal = new DataSet();
                 xmlFile = System.IO.File.ReadAllText(sLegalEntityFilePath);
-                var paramLegalEntity = new StringReader(xmlFile);
-                dsLegalEntity.ReadXml(paramLegalEntity);
+                var paramLegalMonetaryTotal = new StringReader(xmlFile);
+                dsLegalMonetaryTotal.ReadXml(paramLegalMonetaryTotal);
                 System.IO.File.Delete(sLegalEntityFilePath);
                 //End 
 
@@ -95,12 +95,12 @@ namespace ObtaTo
                 string sLANDENEXCLIENTSECRET = Convert.ToString(dsRetailParam.Tables[0].Rows[0]["LANDENEXCLIENTSECRET"]);
                 string sLANDENEXINVOICEURL = Convert.ToString(dsRetailParam.Tables[0].Rows[0]["LANDENEXINVOICEURL"]);
 
-                string sPostData = GenerateLandenexPostData(dsHeader, dsCompany, dsCustomer, dsLine, dsDocumentLeve, dsLegalEntity);
+                string sPostData = GenerateLandenexPostData(dsHeader, dsCompany, dsCustomer, dsLine, dsDocumentLevel, dsLegalMonetaryTotal);
                 LANDENEXApiResponse tokenResponse = await GenerateLandenexTokenAsync(sLANDENEXTOKENURL, sLANDENEXCLIENTID, sLANDENEXCLIENTSECRET).ConfigureAwait(false);
                 LANDENEXToken token = JsonConvert.DeserializeObject<LANDENEXToken>(tokenResponse.results);
                 await GenerateLandenexInvoiceAsync(sLANDENEXINVOICEURL, token.access_token, sPostData).ConfigureAwait(false);
 
-                sResult = await GeneratePDFAsync(sLANDENEXINVOICEURL, token.access_token,
+                sResult = await GenerateQRAsync(sLANDENEXINVOICEURL, token.access_token,
                     Convert.ToString(dsHeader.Tables[0].Rows[0]["InvoiceTypeCode"]),
                     Convert.ToString(dsHeader.Tables[0].Rows[0]["FinancialYear"]),
                     Convert.ToString(dsHeader.Tables[0].Rows[0]["ReferenceNumber"])).ConfigureAwait(false);
@@ -167,16 +167,16 @@ namespace ObtaTo
             // ASCII encoding turns any non-ASCII character into '?', so credentials must be plain
             // ASCII.
             ASCIIEncoding encoding = new ASCIIEncoding();
-            byte[] byte1 = encoding.GetBytes(postData);
+            byte[] bodyBytes = encoding.GetBytes(postData);
 
             httpRequest.ContentType = "application/x-www-form-urlencoded";
             // The declared length must equal the bytes written. For example, a 60-character ASCII
             // body gives 60 bytes.
-            httpRequest.ContentLength = byte1.Length;
+            httpRequest.ContentLength = bodyBytes.Length;
 
             using (Stream newStream = await httpRequest.GetRequestStreamAsync().ConfigureAwait(false))
             {
-                newStream.Write(byte1, 0, byte1.Length);
+                newStream.Write(bodyBytes, 0, bodyBytes.Length);
             }
 
             // HttpWebRequest throws a WebException for error statuses, so execution only gets past
@@ -204,12 +204,12 @@ namespace ObtaTo
             httpRequest.ContentType = "application/json";
             httpRequest.Headers.Add("Authorization", "Bearer " + sToken);
 
-            byte[] byte1 = Encoding.UTF8.GetBytes(sPostData);
-            httpRequest.ContentLength = byte1.Length;
+            byte[] bodyBytes = Encoding.UTF8.GetBytes(sPostData);
+            httpRequest.ContentLength = bodyBytes.Length;
 
             using (Stream newStream = await httpRequest.GetRequestStreamAsync().ConfigureAwait(false))
             {
-                newStream.Write(byte1, 0, byte1.Length);
+                newStream.Write(bodyBytes, 0, bodyBytes.Length);
             }
 
             // As in the token request, an error status throws a WebException here.
@@ -226,7 +226,7 @@ namespace ObtaTo
 
 
 
-        private async Task<string> GeneratePDFAsync(string sLANDENEXINVOICEURL, string sToken, string sinvoicetypecode, string sfinancialyear, string sref_nm)
+        private async Task<string> GenerateQRAsync(string sLANDENEXINVOICEURL, string sToken, string sinvoicetypecode, string sfinancialyear, string sref_nm)
         {
             string sResult = string.Empty;
             // The query is appended directly, so the configured URL must already end in '?' or
@@ -273,7 +273,7 @@ namespace ObtaTo
         private async Task<string> GeneratePDFV2Async(string sLANDENEXINVOICEURL, string sToken, string sinvoicetypecode, string sfinancialyear, string sref_nm, string sPdfGeneratePath)
         {
             string sResult = "";
-            // The parameter order differs from GeneratePDFAsync. As there, the URL must already
+            // The parameter order differs from GenerateQRAsync. As there, the URL must already
             // end in '?' or '&', and the values are not escaped.
             string apiUrl = sLANDENEXINVOICEURL + "invoicetypecode=" + sinvoicetypecode + "&financialyear=" + sfinancialyear + "&ref_nm=" + sref_nm;
 
@@ -584,57 +584,57 @@ namespace ObtaTo
             root.payee = payee;
 
 
-            DataSet dsheaderSellerTaxRepresentative = LoadXmlColumnToDataSet(Convert.ToString(dsHeader.Tables[0].Rows[0]["HeaderSellerTaxRepresentative"]));
+            DataSet dsHeaderSellerTaxRepresentative = LoadXmlColumnToDataSet(Convert.ToString(dsHeader.Tables[0].Rows[0]["HeaderSellerTaxRepresentative"]));
             Sellertaxrepresentative sellertaxrepresentative = new Sellertaxrepresentative
             {
-                Sellertaxrepresentativename = Convert.ToString(dsheaderSellerTaxRepresentative.Tables[0].Rows[0]["Sellertaxrepresentativename"]),
+                Sellertaxrepresentativename = Convert.ToString(dsHeaderSellerTaxRepresentative.Tables[0].Rows[0]["Sellertaxrepresentativename"]),
                 POSTALADDRESS = new POSTALADDRESS1
                 {
-                    Taxrepresentativeaddressline1 = Convert.ToString(dsheaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativeaddressline1"]),
-                    Taxrepresentativeaddressline2 = Convert.ToString(dsheaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativeaddressline2"]),
-                    Taxrepresentativecity = Convert.ToString(dsheaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativecity"]),
-                    Taxrepresentativepostcode = Convert.ToString(dsheaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativepostcode"]),
-                    Taxrepresentativecountrysubdivision = Convert.ToString(dsheaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativecountrysubdivision"]),
-                    Taxrepresentativeaddressline3 = Convert.ToString(dsheaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativeaddressline3"]),
-                    Taxrepresentativecountrycode = Convert.ToString(dsheaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativecountrycode"])
+                    Taxrepresentativeaddressline1 = Convert.ToString(dsHeaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativeaddressline1"]),
+                    Taxrepresentativeaddressline2 = Convert.ToString(dsHeaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativeaddressline2"]),
+                    Taxrepresentativecity = Convert.ToString(dsHeaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativecity"]),
+                    Taxrepresentativepostcode = Convert.ToString(dsHeaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativepostcode"]),
+                    Taxrepresentativecountrysubdivision = Convert.ToString(dsHeaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativecountrysubdivision"]),
+                    Taxrepresentativeaddressline3 = Convert.ToString(dsHeaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativeaddressline3"]),
+                    Taxrepresentativecountrycode = Convert.ToString(dsHeaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativecountrycode"])
                 },
 
                 SellerTaxRepresentativeVAT = new Sellertaxrepresentativevat
                 {
-                    SellertaxrepresentativeVATidentifier = Convert.ToString(dsheaderSellerTaxRepresentative.Tables[0].Rows[0]["SellertaxrepresentativeVATidentifier"]),
-                    SellerRepVATschemeID = Convert.ToString(dsheaderSellerTaxRepresentative.Tables[0].Rows[0]["SellerRepVATschemeID"])
+                    SellertaxrepresentativeVATidentifier = Convert.ToString(dsHeaderSellerTaxRepresentative.Tables[0].Rows[0]["SellertaxrepresentativeVATidentifier"]),
+                    SellerRepVATschemeID = Convert.ToString(dsHeaderSellerTaxRepresentative.Tables[0].Rows[0]["SellerRepVATschemeID"])
                 }
             };
 
             root.SellerTaxRepresentative = sellertaxrepresentative;
 
-            DataSet dsHedaerDeliveryDetail = LoadXmlColumnToDataSet(Convert.ToString(dsHeader.Tables[0].Rows[0]["HeaderDeliveryDetail"]));
+            DataSet dsHeaderDeliveryDetail = LoadXmlColumnToDataSet(Convert.ToString(dsHeader.Tables[0].Rows[0]["HeaderDeliveryDetail"]));
             Delivery delivery = new Delivery
             {
-                DeliveryActualDeliveryDate = Convert.ToString(dsHedaerDeliveryDetail.Tables[0].Rows[0]["Delivery.ActualDeliveryDate"]),
+                DeliveryActualDeliveryDate = Convert.ToString(dsHeaderDeliveryDetail.Tables[0].Rows[0]["Delivery.ActualDeliveryDate"]),
                 DeliveryDeliveryLocation = new DeliveryDeliverylocation
                 {
-                    DeliveryName = Convert.ToString(dsHedaerDeliveryDetail.Tables[0].Rows[0]["Delivery.Name"]),
+                    DeliveryName = Convert.ToString(dsHeaderDeliveryDetail.Tables[0].Rows[0]["Delivery.Name"]),
                     DeliveryID = new DeliveryID
                     {
-                        DeliveryschemeID = Convert.ToString(dsHedaerDeliveryDetail.Tables[0].Rows[0]["Delivery.schemeID"]),
-                        DeliveryDeliveryIdentifier = Convert.ToString(dsHedaerDeliveryDetail.Tables[0].Rows[0]["Delivery.DeliveryIdentifier"])
+                        DeliveryschemeID = Convert.ToString(dsHeaderDeliveryDetail.Tables[0].Rows[0]["Delivery.schemeID"]),
+                        DeliveryDeliveryIdentifier = Convert.ToString(dsHeaderDeliveryDetail.Tables[0].Rows[0]["Delivery.DeliveryIdentifier"])
                     },
                     DeliveryPostalAddress = new DeliveryPostaladdress
                     {
-                        DeliveryStreetName = Convert.ToString(dsHedaerDeliveryDetail.Tables[0].Rows[0]["Delivery.StreetName"]),
-                        DeliveryAdditionalStreetName = Convert.ToString(dsHedaerDeliveryDetail.Tables[0].Rows[0]["Delivery.AdditionalStreetName"]),
-                        DeliveryCityName = Convert.ToString(dsHedaerDeliveryDetail.Tables[0].Rows[0]["Delivery.CityName"]),
-                        DeliveryPostalZone = Convert.ToString(dsHedaerDeliveryDetail.Tables[0].Rows[0]["Delivery.PostalZone"]),
+                        DeliveryStreetName = Convert.ToString(dsHeaderDeliveryDetail.Tables[0].Rows[0]["Delivery.StreetName"]),
+                        DeliveryAdditionalStreetName = Convert.ToString(dsHeaderDeliveryDetail.Tables[0].Rows[0]["Delivery.AdditionalStreetName"]),
+                        DeliveryCityName = Convert.ToString(dsHeaderDeliveryDetail.Tables[0].Rows[0]["Delivery.CityName"]),
+                        DeliveryPostalZone = Convert.ToString(dsHeaderDeliveryDetail.Tables[0].Rows[0]["Delivery.PostalZone"]),
                         DeliveryCountry = new DeliveryCountry
                         {
-                            DeliveryIdentificationCode = Convert.ToString(dsHedaerDeliveryDetail.Tables[0].Rows[0]["Delivery.IdentificationCode"])
+                            DeliveryIdentificationCode = Convert.ToString(dsHeaderDeliveryDetail.Tables[0].Rows[0]["Delivery.IdentificationCode"])
                         }
                     }
                 },
                 DeliveryDeliveryParty = new DeliveryDeliveryparty
                 {
-                    DeliveryPartyName =Convert.ToString(dsHedaerDeliveryDetail.Tables[0].Rows[0]["Delivery.PartyName"])
+                    DeliveryPartyName =Convert.ToString(dsHeaderDeliveryDetail.Tables[0].Rows[0]["Delivery.PartyName"])
                 }
             };
 
@@ -941,7 +941,7 @@ namespace ObtaTo
         /// Parses an XML string into a DataSet whose tables are inferred from the element
         /// structure. Tables[0] is the first table inferred.
         /// </summary>
-        public DataSet LoadXmlColumnToDataSet(string sCoulmnname)
+        public DataSet LoadXmlColumnToDataSet(string sColumnXml)
         {
             
             DataSet dsResult = new DataSet();
@@ -949,7 +949,7 @@ namespace ObtaTo
             // With no resolver, external DTDs and entities are not fetched while loading.
             xmlDocument.XmlResolver = null;
             // An empty string throws XmlException, because LoadXml needs a root element.
-            xmlDocument.LoadXml(sCoulmnname);
+            xmlDocument.LoadXml(sColumnXml);
 
             //Create an XmlNodeReader.
             XmlNodeReader xmlNodeReader = new XmlNodeReader(xmlDocument);
@@ -963,7 +963,7 @@ namespace ObtaTo
             public async Task<string> GeneratePDF_OLD(string sLANDENEXINVOICEURL, string sToken, string sinvoicetypecode, string sfinancialyear, string sref_nm, string sPdfGeneratePath)
         {
             string sResult = string.Empty;
-            // As in GeneratePDFAsync, the URL must already end in '?' or '&', and the values are
+            // As in GenerateQRAsync, the URL must already end in '?' or '&', and the values are
             // not escaped.
             string apiUrl = sLANDENEXINVOICEURL + "referencenumber=" + sref_nm + "&invoicetypecodeprimary=" + sinvoicetypecode + "&financialyear=" + sfinancialyear;
 
