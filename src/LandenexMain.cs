@@ -588,7 +588,7 @@ namespace ObtaTo
             Sellertaxrepresentative sellertaxrepresentative = new Sellertaxrepresentative
             {
                 Sellertaxrepresentativename = Convert.ToString(dsHeaderSellerTaxRepresentative.Tables[0].Rows[0]["Sellertaxrepresentativename"]),
-                POSTALADDRESS = new POSTALADDRESS1
+                POSTALADDRESS = new Sellertaxrepresentativepostaladdress
                 {
                     Taxrepresentativeaddressline1 = Convert.ToString(dsHeaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativeaddressline1"]),
                     Taxrepresentativeaddressline2 = Convert.ToString(dsHeaderSellerTaxRepresentative.Tables[0].Rows[0]["Taxrepresentativeaddressline2"]),
@@ -912,7 +912,7 @@ namespace ObtaTo
                     PriceBaseQuantity = Convert.ToString(dsInvLineItemPrice.Tables[0].Rows[0]["Price.BaseQuantity"]),
                     PriceBaseQuantityUOM = Convert.ToString(dsInvLineItemPrice.Tables[0].Rows[0]["Price.BaseQuantityUOM"]),
                     PricePriceAmount = new PricePriceAmount { 
-                        PricePriceAmount1 = Convert.ToString(dsInvLineItemPrice.Tables[0].Rows[0]["Price.PriceAmount"])
+                        PriceAmount = Convert.ToString(dsInvLineItemPrice.Tables[0].Rows[0]["Price.PriceAmount"])
                     },
                     AlwChg = new AlwChg
                     {

@@ -8,6 +8,6 @@ namespace ObtaTo
     public class PricePriceAmount
     {
         [JsonProperty("Price.PriceAmount")]
-        public string PricePriceAmount1 { get; set; }
+        public string PriceAmount { get; set; }
     }
 }

@@ -7,10 +7,9 @@ namespace ObtaTo
     {
         public string Sellertaxrepresentativename { get; set; }
         /// <summary>
-        /// The property is named POSTALADDRESS, so that is the JSON key, while the type is
-        /// POSTALADDRESS1.
+        /// The property is named POSTALADDRESS, so that is the JSON key.
         /// </summary>
-        public POSTALADDRESS1 POSTALADDRESS { get; set; }
+        public Sellertaxrepresentativepostaladdress POSTALADDRESS { get; set; }
         public Sellertaxrepresentativevat SellerTaxRepresentativeVAT { get; set; }
 
     }
@@ -19,7 +18,7 @@ namespace ObtaTo
     /// Tax representative address. Address line 3 is declared after the subdivision, so it
     /// serializes in that position.
     /// </summary>
-    public class POSTALADDRESS1
+    public class Sellertaxrepresentativepostaladdress
     {
         public string Taxrepresentativeaddressline1 { get; set; }
         public string Taxrepresentativeaddressline2 { get; set; }
