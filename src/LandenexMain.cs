@@ -10,7 +10,6 @@ using System.Xml;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using System.Diagnostics;
-using System.Windows.Forms;
 
 
 
